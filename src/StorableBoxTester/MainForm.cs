@@ -88,8 +88,7 @@ namespace StorableBox_Test
                 StorableItem item = storableBox.Items[e.GroupIndex].Items[e.ItemIndex];
                 Size imageSize = storableBox.ItemImageSize;
                 Point mousePos = PointToClient(Control.MousePosition);
-                toolTip.Show(item.Text, this, mousePos.X + imageSize.Width / 2 + 5, mousePos.Y   + imageSize.Height / 2 -
-     3);
+                toolTip.Show(item.Text, this, mousePos.X + imageSize.Width / 2 + 5, mousePos.Y + imageSize.Height / 2 - 3);
             }
             catch (Exception)
             {
